@@ -1,0 +1,30 @@
+using UnityEngine;
+using System;
+using System.IO;
+
+[System.Serializable]
+public class savedata : MonoBehaviour {
+    public string fileName = "MyFile.txt";
+
+    public virtual void  saveData()
+    {
+		DateTime today = DateTime.Now;
+        StreamWriter writer = File.CreateText(fileName);
+		string deviceId = SystemInfo.deviceUniqueIdentifier;
+		SystemLanguage lang = Application.systemLanguage;
+        
+        writer.WriteLine("deviceid={0}&", deviceId);
+
+        writer.Close();
+   }
+
+	public virtual void  Start ()
+	{
+		saveData();
+	}
+	
+	public virtual void  Awake ()
+	{
+		saveData();
+	}
+}
