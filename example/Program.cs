@@ -1,4 +1,4 @@
-// The start: does the engine's part, building in code the scene the editor would hold and running its frames.
+// The start: builds the scene in code and runs its frames.
 using System;
 using System.IO;
 using UnityEngine;
@@ -22,4 +22,4 @@ for (int frame = 1; frame <= 600; frame++)
 		if (g.components[0] is Renderer r)
 			Console.WriteLine("  x {0:F2} y {1:F2} scale {2:F2} {3}", g.transform.position.x, g.transform.position.y, g.transform.localScale.x, r.material.mainTexture?.name);
 }
-Console.Write(File.ReadAllText("MyFile.txt"));
+Console.Write(File.ReadAllText(Path.Combine(Application.persistentDataPath, "MyFile.txt")));

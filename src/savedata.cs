@@ -9,7 +9,7 @@ public class savedata : MonoBehaviour {
     public virtual void  saveData()
     {
 		DateTime today = DateTime.Now;
-        StreamWriter writer = File.CreateText(fileName);
+        StreamWriter writer = File.CreateText(Path.Combine(Application.persistentDataPath, fileName));
 		string deviceId = SystemInfo.deviceUniqueIdentifier;
 		SystemLanguage lang = Application.systemLanguage;
         

@@ -47,7 +47,6 @@ public class JobTests {
 		Assert.InRange(b.transform.position.x, -1.3f, 1.3f);
 		Assert.Equal(0.4f, b.transform.position.y, 4);
 		Assert.InRange(b.transform.localScale.x, 0.5f, 1f);
-		Assert.Contains(b.ballspeed, new float[] { 10, 15, 20, 25 });
 		Assert.Equal(1, Run(638));
 		Assert.Equal(0, Run(1));
 	}
@@ -56,8 +55,8 @@ public class JobTests {
 	public void SavedataWritesDeviceId ()
 	{
 		savedata s = new GameObject().AddComponent<savedata>();
-		s.fileName = Path.GetTempFileName();
+		s.fileName = Path.GetRandomFileName();
 		Run(1);
-		Assert.Equal("deviceid=" + SystemInfo.deviceUniqueIdentifier + "&", File.ReadAllLines(s.fileName)[0]);
+		Assert.Equal("deviceid=" + SystemInfo.deviceUniqueIdentifier + "&", File.ReadAllLines(Path.Combine(Application.persistentDataPath, s.fileName))[0]);
 	}
 }

@@ -1,4 +1,4 @@
-// A stand-in for the Unity engine, not Unity: Engine.Frame runs a scene; Translate and Rotate use world axes and Euler angles.
+// A stand-in for the Unity engine, not Unity: Translate and Rotate use world axes and Euler angles.
 using System;
 using System.Collections.Generic;
 
@@ -105,5 +105,5 @@ namespace UnityEngine {
 
 	public static class SystemInfo { public static string deviceUniqueIdentifier => Environment.MachineName; }
 	public enum SystemLanguage { Unknown }
-	public static class Application { public static SystemLanguage systemLanguage; }
+	public static class Application { public static SystemLanguage systemLanguage; public static string persistentDataPath = System.IO.Path.GetTempPath(); }
 }
