@@ -13,7 +13,7 @@ public class FireBall : MonoBehaviour {
 
     // Use this for initialization
     public virtual void  Start () {
-		 _animator = GetComponent(typeof(Animator)) as Animator;
+		 _animator = GetComponent<Animator>();
 
 	}
 		

@@ -45,8 +45,7 @@ namespace UnityEngine {
 		public GameObject gameObject;
 		internal bool started;
 		public Transform transform => gameObject.transform;
-		public Component GetComponent (Type type) => gameObject.components.Find(type.IsInstanceOfType);
-		public T GetComponent<T> () where T : Component => (T)GetComponent(typeof(T));
+		public T GetComponent<T> () where T : Component => (T)gameObject.components.Find(c => c is T);
 
 		public static GameObject Instantiate (GameObject original, Vector3 position, Quaternion rotation)
 		{
