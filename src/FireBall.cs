@@ -21,25 +21,21 @@ public class FireBall : MonoBehaviour {
 	// Update is called once per frame
 	public virtual void  Update () {
 
-        var clip = true;
-
         AnimatorStateInfo currentState = _animator.GetCurrentAnimatorStateInfo(0);
         AnimatorClipInfo[] myAnimatorClip = _animator.GetCurrentAnimatorClipInfo(0);
 
-        var myClipInfo = myAnimatorClip[0].clip;
-        var clipLength = myClipInfo.length;
-        var currentBaseState = currentState.normalizedTime;
-        float cc = Mathf.Floor(currentState.normalizedTime);
-        var clipTime = clipLength * currentBaseState;
-        var percent = clipLength * (currentBaseState - cc);
+        var clipLength = myAnimatorClip[0].clip.length;
+        var normalizedTime = currentState.normalizedTime;
+        float loops = Mathf.Floor(normalizedTime);
+        var loopTime = clipLength * (normalizedTime - loops);
 
 
-        if (percent < 0.7f)
+        if (loopTime < 0.7f)
         {
             first = false;
         }
 
-        if (percent >= 1 && first != clip)
+        if (loopTime >= 1 && !first)
         {
             timer++;
             if (timer % 10 == 0)
