@@ -8,10 +8,8 @@ public class savedata : MonoBehaviour {
 
     public virtual void  saveData()
     {
-		DateTime today = DateTime.Now;
         StreamWriter writer = File.CreateText(Path.Combine(Application.persistentDataPath, fileName));
 		string deviceId = SystemInfo.deviceUniqueIdentifier;
-		SystemLanguage lang = Application.systemLanguage;
         
         writer.WriteLine("deviceid={0}&", deviceId);
 

@@ -103,6 +103,5 @@ namespace UnityEngine {
 	}
 
 	public static class SystemInfo { public static string deviceUniqueIdentifier => Environment.MachineName; }
-	public enum SystemLanguage { Unknown }
-	public static class Application { public static SystemLanguage systemLanguage; public static string persistentDataPath = System.IO.Path.GetTempPath(); }
+	public static class Application { public static string persistentDataPath = System.IO.Path.GetTempPath(); }
 }
